@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class NewBehaviourScript : MonoBehaviour 
+{
+    void OnCollisionEnter(Collision collision)
+    {
+    }
+
+    
+}
