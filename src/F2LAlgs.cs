@@ -549,7 +549,7 @@ public class F2LAlgs : MonoBehaviour
     {
         corners_reset_Setup();
         alg = new string[] { "D'", "R", "T", "R'", "T'", "D" };
-        hintText1.text = "D (R T R' T') D'";
+        hintText1.text = "D' (R T R' T') D";
         seprotatef2l.rjAlgorithmExecute(alg);
         seprotatef2l.undostringList.Clear();
     }
@@ -4655,6 +4655,7 @@ public class F2LAlgs : MonoBehaviour
         Panel.SetActive(b);
         varsetscriptf2l.backAndroid = "4.1.1";
         OptionsBtn.SetActive(a);
+        f2lsubpageflag = 2;
         
         
     }
@@ -4691,6 +4692,7 @@ public class F2LAlgs : MonoBehaviour
         Panel.SetActive(b);
         varsetscriptf2l.backAndroid = "4.2.1";
         OptionsBtn.SetActive(a);
+        f2lsubpageflag = 4;
         
         
     }
@@ -4723,6 +4725,7 @@ public class F2LAlgs : MonoBehaviour
         Panel.SetActive(b);
         varsetscriptf2l.backAndroid = "4.3.1";
         OptionsBtn.SetActive(a);
+        f2lsubpageflag = 3;
         
     }
 
@@ -4754,6 +4757,7 @@ public class F2LAlgs : MonoBehaviour
         Panel.SetActive(b);
         varsetscriptf2l.backAndroid = "4.4.1";
         OptionsBtn.SetActive(a);
+        f2lsubpageflag = 6;
       
     }
 
@@ -4787,6 +4791,7 @@ public class F2LAlgs : MonoBehaviour
         Panel.SetActive(b);
         varsetscriptf2l.backAndroid = "4.5.1";
         OptionsBtn.SetActive(a);
+        f2lsubpageflag = 5;
     }
 
     public void rajonclickpll_Back()
@@ -5317,7 +5322,7 @@ public class F2LAlgs : MonoBehaviour
         if (EventSystem.current.currentSelectedGameObject.name == "57" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "57") { ollSet57(); }
     }
     /// <summary>
-    /// The button lookup here covers names "1" to "6".
+    /// The button lookup here covers names "1" to "7".
     /// </summary>
     public void rjButtonClickpll2look()
     {
@@ -5328,36 +5333,37 @@ public class F2LAlgs : MonoBehaviour
         if (EventSystem.current.currentSelectedGameObject.name == "4" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "4") { pll2lookSet4(); }
         if (EventSystem.current.currentSelectedGameObject.name == "5" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "5") { pll2lookSet5(); }
         if (EventSystem.current.currentSelectedGameObject.name == "6" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "6") { pll2lookSet6(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "7" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "7") { pll2lookSet7(); }
     }
 
     /// <summary>
-    /// Same lookup for PLL cases 1 to 21. Algnametext is not written here, only by the Next and
-    /// Prev methods.
+    /// Same lookup for PLL cases 1 to 21. Each case also writes its name into Algnametext, as the
+    /// Next and Prev methods do.
     /// </summary>
     public void rjButtonClickpll()
     {
         rajonclick_pll();
-        if (EventSystem.current.currentSelectedGameObject.name == "1" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "1") { pllSet1(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "2" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "2") { pllSet2(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "3" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "3") { pllSet3(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "4" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "4") { pllSet4(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "5" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "5") { pllSet5(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "6" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "6") { pllSet6(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "7" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "7") { pllSet7(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "8" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "8") { pllSet8(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "9" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "9") { pllSet9(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "10" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "10") { pllSet10(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "11" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "11") { pllSet11(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "12" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "12") { pllSet12(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "13" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "13") { pllSet13(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "14" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "14") { pllSet14(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "15" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "15") { pllSet15(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "16" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "16") { pllSet16(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "17" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "17") { pllSet17(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "18" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "18") { pllSet18(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "19" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "19") { pllSet19(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "20" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "20") { pllSet20(); }
-        if (EventSystem.current.currentSelectedGameObject.name == "21" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "21") { pllSet21(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "1" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "1") { Algnametext.text = "Ua Perm"; pllSet1(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "2" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "2") { Algnametext.text = "Ub Perm"; pllSet2(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "3" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "3") { Algnametext.text = "Z Perm"; pllSet3(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "4" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "4") { Algnametext.text = "H Perm"; pllSet4(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "5" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "5") { Algnametext.text = "Aa Perm"; pllSet5(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "6" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "6") { Algnametext.text = "Ab Perm"; pllSet6(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "7" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "7") { Algnametext.text = "E Perm"; pllSet7(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "8" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "8") { Algnametext.text = "T Perm"; pllSet8(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "9" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "9") { Algnametext.text = "F Perm"; pllSet9(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "10" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "10") { Algnametext.text = "Ja Perm"; pllSet10(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "11" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "11") { Algnametext.text = "Jb Perm"; pllSet11(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "12" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "12") { Algnametext.text = "Ra Perm"; pllSet12(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "13" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "13") { Algnametext.text = "Rb Perm"; pllSet13(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "14" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "14") { Algnametext.text = "V Perm"; pllSet14(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "15" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "15") { Algnametext.text = "Y Perm"; pllSet15(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "16" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "16") { Algnametext.text = "Na Perm"; pllSet16(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "17" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "17") { Algnametext.text = "Nb Perm"; pllSet17(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "18" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "18") { Algnametext.text = "Ga Perm"; pllSet18(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "19" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "19") { Algnametext.text = "Gb Perm"; pllSet19(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "20" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "20") { Algnametext.text = "Gc Perm"; pllSet20(); }
+        if (EventSystem.current.currentSelectedGameObject.name == "21" || EventSystem.current.currentSelectedGameObject.transform.parent.gameObject.name == "21") { Algnametext.text = "Gd Perm"; pllSet21(); }
 
 
     }
