@@ -61,7 +61,9 @@ public class Commands
         {
             output.WriteLine("cannot run '" + line + "': " + e.Message);
         }
+        GameObject canvas = Scene.Canvas;
         Engine.Frame();
+        if (Scene.Canvas != canvas) Engine.Frame();   // a scene load ends the frame: run the new scene's first one, as at the start
     }
 
     static Vector3 P(string[] a, int i) => new Vector3(float.Parse(a[i]), float.Parse(a[i + 1]), 0f);
@@ -86,20 +88,24 @@ public class Commands
         MonoBehaviour target = Find(h[0]);
         MethodInfo m = target.GetType().GetMethod(h[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null)
             ?? throw new ArgumentException("no handler " + handler);
-        EventSystem.current.SetSelectedGameObject(pressed == null ? null : Button(pressed));
+        GameObject button = pressed == null ? null : Button(pressed);
+        Toggle toggle = button?.GetComponent<Toggle>();
+        if (toggle != null) toggle.isOn = !toggle.isOn;   // a click on a toggle flips it before its handler runs
+        EventSystem.current.SetSelectedGameObject(button);
         try { m.Invoke(target, null); }
         catch (TargetInvocationException e) { Engine.Report(e.InnerException); }
     }
 
-    // The button named so in the scene (under the named parent, if one is given); else a plain one.
+    // The button or toggle named so in the scene (under the named parent, if one is given); else a plain one,
+    // under a plain parent "Buttons" when none is named (the scripts read the parent's name too).
     static GameObject Button(string path)
     {
         string[] p = path.Split('/');
-        GameObject found = Engine.Objects.FirstOrDefault(o => o.name == p[^1] && o.GetComponent<Button>() != null &&
+        GameObject found = Engine.Objects.FirstOrDefault(o => o.name == p[^1] && (o.GetComponent<Button>() != null || o.GetComponent<Toggle>() != null) &&
             (p.Length == 1 || o.transform.parent != null && o.transform.parent.name == p[0]));
         if (found != null) return found;
         var button = new GameObject(p[^1]);
-        if (p.Length > 1) button.transform.SetParent(new GameObject(p[0]).transform);
+        button.transform.SetParent(new GameObject(p.Length > 1 ? p[0] : "Buttons").transform);
         return button;
     }
 
@@ -158,7 +164,7 @@ public class Commands
         Store.Purchase(productId, store.OnPurchaseFailed);
     }
 
-    /// <summary>The screen: the active panels, each shown text, the undo list and the shown cube as a net.</summary>
+    /// <summary>The screen: the active panels, each shown text, the undo list, what the tool objects made and the shown cube as a net.</summary>
     public static string Show()
     {
         var s = new StringBuilder();
@@ -167,6 +173,11 @@ public class Commands
         foreach (Text t in canvas.GetComponentsInChildren<Text>().Where(t => t.text != ""))
             s.AppendLine("text " + t.name + ": " + t.text.Replace("\n", " / "));
         s.AppendLine("undo: " + string.Join(" ", ((separateRotation)Find(nameof(separateRotation))).undostringList));
+        // What the tool objects made: IconPreview's child images, and the root text objects Benchmark03
+        // spawns (nothing else makes a TextMeshPro or TextMesh).
+        s.AppendLine("made by IconPreview: " + string.Join(" ", Find(nameof(IconPreview)).transform.Cast<Transform>().Select(t => t.name)));
+        var texts = Engine.Components.Where(c => c is TMPro.TextMeshPro || c is TextMesh).Select(c => c is TextMesh m ? m.text : ((TMPro.TextMeshPro)c).text).ToList();
+        s.AppendLine($"made by Benchmark03: {texts.Count} text objects {string.Join(" ", texts)}".TrimEnd());
         GameObject wrap = GameObject.FindWithTag("wrap");
         if (wrap == null) s.AppendLine("cube: hidden");
         else s.Append("cube " + wrap.name + ":\n" + Net(wrap.transform));
@@ -190,7 +201,7 @@ public class Commands
             Vector3 n = p - wrap.InverseTransformPoint(st.parent.position);
             int x = R(p.x), y = R(p.y), z = R(p.z);
             (int row, int col) at =
-                Math.Abs(n.y) > 0.25f ? (n.y > 0 ? (1 + z, 4 + x) : (7 + z, 4 + x)) :
+                Math.Abs(n.y) > 0.25f ? (n.y > 0 ? (1 - z, 4 + x) : (7 + z, 4 + x)) :
                 Math.Abs(n.x) > 0.25f ? (n.x > 0 ? (4 - y, 7 + z) : (4 - y, 1 - z)) :
                 n.z < 0 ? (4 - y, 4 + x) : (4 - y, 10 - x);
             Color c = st.GetComponent<Renderer>().material.color;

@@ -219,10 +219,10 @@ public static class Scene
         dataController.hintDisplayTextBtn = varset.hintobject = hintDisplay;
         dataController.watchadbutton = watchadbutton;
         dataController.placementId = "video";
-        varset.ResultText = Txt("ResultText", null, "", false);
+        varset.ResultText = Txt("ResultText");   // "shows the ad play count", the tap counter
         varset.quitconfirm = quitconfirm;
         varset.cubewrap = PlayCube;
-        adManager.resulttext = Txt("resulttext", null, "", false);
+        adManager.resulttext = Txt("resulttext");
         var adsButton = Btn("UnityAdsButton", null, false);
         adsButton.AddComponent<UnityAdsButton>().placementId = "video";
         adManager.Ads = adsButton;

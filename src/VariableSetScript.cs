@@ -90,6 +90,9 @@ Cache newcache;
             //send to main menus
              var_scr_callback.rjonclickcredits_back();
         }
+        else if(backAndroid == "100"){
+             var_scr_callback.rjonclickPrivacy_Back();
+        }
 
         else if(backAndroid == "2.1"){
              var_scr_callback.rjonclickRubiks_Back();

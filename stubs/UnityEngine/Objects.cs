@@ -121,7 +121,19 @@ namespace UnityEngine
         Transform parentValue;
         internal readonly List<Transform> children = new List<Transform>();
         public Vector3 localPosition { get; set; }
-        public Quaternion localRotation { get; set; } = Quaternion.identity;
+        Quaternion localRotationValue = Quaternion.identity;
+
+        // Kept a unit quaternion, as the engine does: else float drift from each re-parenting
+        // shrinks it until a turn's `rotation != target` loop never ends.
+        public Quaternion localRotation
+        {
+            get => localRotationValue;
+            set
+            {
+                float n = (float)Math.Sqrt(Quaternion.Dot(value, value));
+                localRotationValue = new Quaternion(value.x / n, value.y / n, value.z / n, value.w / n);
+            }
+        }
         public Vector3 localScale { get; set; } = Vector3.one;
 
         public Transform parent { get => parentValue; set => SetParent(value); }
