@@ -1,5 +1,3 @@
-using System;
-using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -20,34 +18,6 @@ public class InputTests
     static string At(HostRun run, string piece, string sticker) => run.Run($"where {piece} {sticker}").Trim();
     static Transform Wrap => GameObject.FindWithTag("wrap").transform;
     static string Undo => string.Join(" ", HostRun.Script<separateRotation>().undostringList);
-    static int R(float v) => (int)Math.Round(v);
-
-    /// <summary>
-    /// The invariant of the turns issue, read in the shown wrap's frame: each piece's tag is the slot
-    /// it sits in, each sticker's tag the side it faces.
-    /// </summary>
-    static void AssertTagsMatchPlaces()
-    {
-        var wrong = new List<string>();
-        foreach (Transform t in Wrap.GetComponentsInChildren<Transform>())
-        {
-            Vector3 p = Wrap.InverseTransformPoint(t.position);
-            if (int.TryParse(t.name, out _))
-            {
-                int slot = 1 + (R(p.x) + 1) + 3 * (R(p.z) + 1) + 9 * (R(p.y) + 1);
-                if (t.tag != slot.ToString()) wrong.Add($"piece {t.name} tagged {t.tag} sits in {slot}");
-            }
-            if (t.gameObject.layer == 8)
-            {
-                Vector3 n = p - Wrap.InverseTransformPoint(t.parent.position);
-                string side = Math.Abs(n.y) > 0.25f ? (n.y > 0 ? "Top" : "Bottom")
-                    : Math.Abs(n.x) > 0.25f ? (n.x > 0 ? "Right" : "Left")
-                    : n.z > 0 ? "Back" : "Front";
-                if (t.tag != side) wrong.Add($"sticker {t.parent.name}/{t.name} tagged {t.tag} faces {side}");
-            }
-        }
-        Assert.Empty(wrong);
-    }
 
     [Fact]
     public void TouchSwipeOnAStickerTurnsTheLayerItRunsAlong()
@@ -58,12 +28,12 @@ public class InputTests
         Assert.Equal("FI", Undo);
         // Front turned clockwise: Up's front row now shows Left's orange, Right's left column Up's yellow.
         Assert.Contains("O O W  B B B  Y R R  G G G", run.Run("show"));
-        AssertTagsMatchPlaces();
+        HostRun.AssertTagsMatchPlaces();
 
         run = Play();
         run.Run($"touch {At(run, "19", "T")} {At(run, "22", "T")}", "frames 20");
         Assert.Equal("L", Undo);
-        AssertTagsMatchPlaces();
+        HostRun.AssertTagsMatchPlaces();
     }
 
     [Fact]
@@ -72,12 +42,12 @@ public class InputTests
         var run = Play();
         run.Run("touch 50 300 350 300", "frames 5");   // 300 pixels: half a turn about the screen's y
         Assert.Contains(HalfTurnedRow, run.Run("show"));
-        AssertTagsMatchPlaces();
+        HostRun.AssertTagsMatchPlaces();
         run.Run("tap separateRotation.rjquickrotateRight", "frames 20");
         Assert.Equal("RI", Undo);
         // The Right face (now orange) turned: Front's right column shows Down's white.
         Assert.Contains("R R R  G G W  O O O  Y B B", run.Run("show"));
-        AssertTagsMatchPlaces();
+        HostRun.AssertTagsMatchPlaces();
     }
 
     [Fact]
@@ -110,7 +80,7 @@ public class InputTests
         var run = Play();
         run.Run($"mouse {At(run, "19", "T")} {At(run, "20", "T")}", "frames 20");
         Assert.Equal("FI", Undo);
-        AssertTagsMatchPlaces();
+        HostRun.AssertTagsMatchPlaces();
 
         run = Play();
         run.Run($"mouse {At(run, "19", "T")} {At(run, "22", "T")}", "frames 20");
@@ -119,12 +89,12 @@ public class InputTests
         run = Play();
         run.Run("mouse 50 300 350 300");   // left drag off the cube: half a turn about y
         Assert.Contains(HalfTurnedRow, run.Run("show"));
-        AssertTagsMatchPlaces();
+        HostRun.AssertTagsMatchPlaces();
         run.Run("mouse 700 50 700 350 right");   // right drag up: half a roll about the view axis
         string rolled = run.Run("show");
         Assert.Contains("cube CubeWrap:\n         W W W", rolled);
         Assert.Contains("O O O  G G G  R R R  B B B", rolled);
-        AssertTagsMatchPlaces();
+        HostRun.AssertTagsMatchPlaces();
 
         // With the toggle on, neither drag moves the cube.
         Quaternion before = Wrap.rotation;
@@ -142,10 +112,10 @@ public class InputTests
 
         run.Run("key R", "frames 20");
         Assert.Contains("O O O  B B W  R R R  Y G G", run.Run("show"));
-        AssertTagsMatchPlaces();
+        HostRun.AssertTagsMatchPlaces();
         run.Run("key F", "frames 20");
         Assert.Contains("O O G  W W W  B R R  Y G G", run.Run("show"));
-        AssertTagsMatchPlaces();
+        HostRun.AssertTagsMatchPlaces();
         Assert.Equal("", Undo);   // key turns are not recorded for undo
     }
 
@@ -158,7 +128,7 @@ public class InputTests
         Assert.Equal(356f, Wrap.eulerAngles.y, 2);
         Assert.True(Wrap.Find("RubikCube").localRotation == Quaternion.identity);
         Assert.Equal("RI", Undo);
-        AssertTagsMatchPlaces();
+        HostRun.AssertTagsMatchPlaces();
 
         // 30 degrees to the left (y 56) crosses 45: one quarter turn is relabelled, the holder is
         // turned back by 90 while the cube keeps its pose, and the undo entry follows the Right
@@ -171,11 +141,11 @@ public class InputTests
         Assert.True(Wrap.Find("RubikCube").localRotation == Quaternion.Euler(0, 90, 0));
         Assert.True(Wrap.Find("RubikCube").rotation == Quaternion.Euler(0, 30, 0) * pose);
         Assert.Equal("F'", Undo);
-        AssertTagsMatchPlaces();
+        HostRun.AssertTagsMatchPlaces();
         // Undo plays the rewritten entry on the face the Right layer now is: the cube is solved.
         run.Run("tap separateRotation.rjundoFunction", "frames 20");
         Assert.Equal("", Undo);
         Assert.Contains("B B B  R R R  G G G  O O O", run.Run("show"));
-        AssertTagsMatchPlaces();
+        HostRun.AssertTagsMatchPlaces();
     }
 }

@@ -41,20 +41,6 @@ public class TurnTests
     static IEnumerable<(Transform t, Vector3 faces)> Stickers() => Wrap.GetComponentsInChildren<Transform>()
         .Where(t => t.gameObject.layer == 8).Select(t => (t, 2 * (Wrap.InverseTransformPoint(t.position) - Wrap.InverseTransformPoint(t.parent.position))));
 
-    /// <summary>The rule the app rests on: a piece's tag is its slot, a sticker's tag the side it faces.</summary>
-    static void AssertTagsMatchPlaces()
-    {
-        var sides = new Dictionary<(int, int, int), string>
-        {
-            [(0, 1, 0)] = "Top", [(0, -1, 0)] = "Bottom", [(0, 0, -1)] = "Front",
-            [(0, 0, 1)] = "Back", [(-1, 0, 0)] = "Left", [(1, 0, 0)] = "Right",
-        };
-        foreach (var (t, p) in Pieces())
-            Assert.Equal((1 + (R(p.x) + 1) + 3 * (R(p.z) + 1) + 9 * (R(p.y) + 1)).ToString(), t.tag);
-        foreach (var (t, n) in Stickers())
-            Assert.Equal(sides[I(n)], t.tag);
-    }
-
     /// <summary>Each piece and sticker of the layer (pieces whose home lies in it) turned by q, the rest at home.</summary>
     static void AssertTurned(Quaternion q, Func<Vector3, bool> layer, string move)
     {
@@ -84,13 +70,13 @@ public class TurnTests
             Assert.Contains("         Y Y B\n", turned);
             Assert.Contains("  O O O  B B W  R R R  Y G G\n", turned);
             Assert.Contains("         W W G\n", turned);
-            AssertTagsMatchPlaces();
+            HostRun.AssertTagsMatchPlaces();
 
             string undone = run.Run("tap separateRotation.rjundoFunction", "frames 30", "show");
             Assert.Contains("undo: \n", undone);
             Assert.EndsWith(Solved, undone);
             Assert.Contains("cube " + (learn ? "LearnCube" : "CubeWrap"), undone);
-            AssertTagsMatchPlaces();
+            HostRun.AssertTagsMatchPlaces();
             // Undo with an empty list does nothing.
             Assert.EndsWith(Solved, run.Run("tap separateRotation.rjundoFunction", "frames 30", "show"));
         }
@@ -122,10 +108,10 @@ public class TurnTests
                     run.Run("tap rjResetScript.rjReset", tap);
                     var q = Quaternion.AngleAxis(prime == "" ? 90 : -90, axis);
                     AssertTurned(q, p => layers.Contains(R(Vector3.Dot(p, axis))), name + prime);
-                    AssertTagsMatchPlaces();
+                    HostRun.AssertTagsMatchPlaces();
                     run.Run(tap, tap, tap);
                     AssertTurned(Quaternion.identity, p => false, name + prime + " x4");
-                    AssertTagsMatchPlaces();
+                    HostRun.AssertTagsMatchPlaces();
                     Assert.Equal(4, Turns.undostringList.Count);
                 }
         }
@@ -145,7 +131,7 @@ public class TurnTests
         Assert.Equal("RI TI R TI RI TI TI R TI", Undo);
         for (int i = 0; i < 9; i++) run.Run("tap separateRotation.rjundoFunction", "frames 20");
         Assert.EndsWith(Solved, run.Run("show"));
-        AssertTagsMatchPlaces();
+        HostRun.AssertTagsMatchPlaces();
 
         // T d R T set up backwards as T' R' d' T', so undo (animated) replays T d R T to solved.
         run.Run("tap rjResetScript.rjReset", "tap separateRotation.rjtestforwork");
@@ -158,7 +144,7 @@ public class TurnTests
         Assert.Equal("T' R' F R", Turns.hinttext.text);
         Turns.rjAlgorithmExecute("T' R' F R".Split(' '));
         Assert.EndsWith(Solved, run.Run("show"));
-        AssertTagsMatchPlaces();
+        HostRun.AssertTagsMatchPlaces();
 
         // The animated form plays one move every 0.25 s (15 frames); the first at once.
         run.Run("tap rjResetScript.rjReset");
@@ -170,7 +156,7 @@ public class TurnTests
         Assert.Equal("RI TI", Undo);
         run.Run("frames 60");
         Assert.Equal("RI TI R T", Undo);
-        AssertTagsMatchPlaces();
+        HostRun.AssertTagsMatchPlaces();
     }
 
     [Fact]
@@ -183,7 +169,7 @@ public class TurnTests
         Assert.False(GameObject.Find("PlayMenu").transform.Find("Resetbutton").gameObject.activeSelf);
         Assert.InRange(Turns.undostringList.Count, 12, 17);
         Assert.DoesNotContain(Solved, run.Run("show"));
-        AssertTagsMatchPlaces();
+        HostRun.AssertTagsMatchPlaces();
 
         toggle.isOn = false;
         run.Run("tap separateRotation.toggleShuffle", "frames 30");
@@ -191,7 +177,7 @@ public class TurnTests
         run.Run("frames 120");
         Assert.Equal(turns, Turns.undostringList.Count);
         Assert.True(GameObject.Find("Resetbutton").activeSelf && GameObject.Find("Backbutton").activeSelf);
-        AssertTagsMatchPlaces();
+        HostRun.AssertTagsMatchPlaces();
 
         string reset = run.Run("tap rjResetScript.rjReset", "tap rjColourControl.rjResetColor", "show");
         Assert.Contains("undo: \n", reset);
