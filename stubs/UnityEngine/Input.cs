@@ -29,7 +29,6 @@ namespace UnityEngine
         public static Vector3 mousePosition { get; private set; }
         public static int touchCount => touches.Length;
         public static Touch GetTouch(int i) => touches[i];
-        public static bool GetKey(KeyCode k) => held.Contains(k);
         public static bool GetKeyDown(KeyCode k) => down.Contains(k);
         public static bool GetKeyUp(KeyCode k) => up.Contains(k);
         public static bool GetMouseButton(int b) => buttons[b];

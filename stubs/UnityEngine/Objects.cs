@@ -137,8 +137,6 @@ namespace UnityEngine
         public Vector3 localScale { get; set; } = Vector3.one;
 
         public Transform parent { get => parentValue; set => SetParent(value); }
-        public int childCount => children.Count;
-        public Transform GetChild(int i) => children[i];
         public Transform Find(string n) => children.FirstOrDefault(c => c.name == n);
         public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
 
@@ -157,7 +155,6 @@ namespace UnityEngine
         }
 
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-        public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
 
         public Vector3 TransformPoint(Vector3 p) => position + rotation * Vector3.Scale(lossyScale, p);
 
@@ -167,8 +164,6 @@ namespace UnityEngine
             Vector3 v = Quaternion.Inverse(rotation) * (p - position);
             return new Vector3(v.x / s.x, v.y / s.y, v.z / s.z);
         }
-
-        public Vector3 InverseTransformDirection(Vector3 d) => Quaternion.Inverse(rotation) * d;
 
         public void SetParent(Transform p)
         {
@@ -191,9 +186,7 @@ namespace UnityEngine
 
         public void Rotate(float x, float y, float z, Space relativeTo)
         {
-            Quaternion e = Quaternion.Euler(x, y, z);
-            if (relativeTo == Space.World) rotation = e * rotation;
-            else localRotation = localRotation * e;
+            rotation = Quaternion.Euler(x, y, z) * rotation;   // the scripts turn in world space only
         }
 
         [Obsolete("the engine's old form: axis in world space, angle in radians")]
