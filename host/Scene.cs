@@ -153,6 +153,7 @@ public static class Scene
         callback.hintText = f2lAlgs.hintText1 = seprot.hinttext = hintText;
         callback.HintToggle = f2lAlgs.HintToggle = hintToggle;
         callback.NotationBtnTg = notationBtnTg;
+        notationBtnTg.GetComponent<Toggle>().onValueChanged.AddListener(_ => callback.settingNotationsToggleCB_Togglechange());
         callback.rjdataclass2 = f2lAlgs.rjdataclass = dataController.rjdataclass = varset.rjdataclass1 = iap.rjdataclass = data.gameObject;
         callback.cubeRotTg = cubeRotTg;
         f2lAlgs.cbscript = varset.var_callback = reset.callbackobj = callback.gameObject;

@@ -323,15 +323,32 @@ public class MenuTests
             ("OllCasesTop", "rjButtonClickoll", "ollText", "textoll"), ("2LookPllCasesTop", "rjButtonClickpll2look", "pll2lookText", "text2LookPll"), ("PllCasesTop", "rjButtonClickpll", "pllText", "textPll") })
         {
             string menuShow = run.Run(F + "rajonclick" + menu, "show");
-            string page = run.Run(F + button + " 1", C + "settingNotationsToggleCB", "show");
-            Assert.NotNull(Label(page, label));
-            Assert.True(ToggleOn("NotationBtnTg"));
+            Assert.NotNull(Label(run.Run(F + button + " 1", "show"), label));
             string back = run.Run(F + "cfopbackbtnCB", "show");
             Assert.Equal(Label(menuShow, counter), Label(back, counter));
             Assert.Null(Label(back, label));
             Assert.Contains("cube: hidden", back);
-            Assert.False(ToggleOn("NotationBtnTg"));
-            run.Run(C + "settingNotationsToggleCB_Togglechange", F + "rajonclick" + menu + "_Back");
+            run.Run(F + "rajonclick" + menu + "_Back");
+        }
+    }
+
+    [Fact]
+    public void LeavingAPageClosesTheNotationHelp()
+    {
+        const string help = @"\bNotation\b";
+        var run = new HostRun();
+        run.Run(C + "rjonclickFridrich", F + "rajonclickPllCasesTop");
+        Assert.Matches(help, Panels(run.Run(F + "rjButtonClickpll 8", C + "settingNotationsToggleCB", "show")));
+        Assert.DoesNotMatch(help, Panels(run.Run(F + "cfopbackbtnCB", "show")));
+        Assert.False(ToggleOn("NotationBtnTg"));
+
+        run.Run("key Escape", "key Escape", C + "rjonclickBeginner", F + "rajonclickwhitecross");
+        foreach (var leave in new[] { F + "rajonclickCrossSetupSubPage_Back", "key Escape" })
+        {
+            Assert.Matches(help, Panels(run.Run(F + "rajonclickCrossSetupSubPage", C + "settingNotationsToggleCB", "show")));
+            string stage = Panels(run.Run(leave, "show"));
+            Assert.Contains("whiteCrossCanvas", stage);
+            Assert.DoesNotMatch(help, stage);
         }
     }
 

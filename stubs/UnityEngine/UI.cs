@@ -19,7 +19,21 @@ namespace UnityEngine.UI
 
     public class Toggle : Selectable
     {
-        public bool isOn { get; set; }
+        public class ToggleEvent
+        {
+            readonly List<Action<bool>> listeners = new List<Action<bool>>();
+            public void AddListener(Action<bool> call) => listeners.Add(call);
+            public void Invoke(bool value) { foreach (var l in listeners.ToArray()) l(value); }
+        }
+
+        public ToggleEvent onValueChanged { get; } = new ToggleEvent();
+
+        bool on;
+        public bool isOn
+        {
+            get => on;
+            set { if (on == value) return; on = value; onValueChanged.Invoke(value); }   // listeners hear each change
+        }
     }
 
     public class Button : Selectable
