@@ -321,7 +321,7 @@ public class F2LAlgs : MonoBehaviour
     {
         cross_reset_Setup();
         alg = new string[] { "d'", "T'", "R'", "F", "R", "d" };
-        hintText1.text = "D' F F D'";
+        hintText1.text = "D' F F D";
         seprotatef2l.rjAlgorithmExecute(alg);
         seprotatef2l.undostringList.Clear();
     }

@@ -73,6 +73,9 @@ public class rjAddManagerScript : MonoBehaviour {
 			resultofad = "failed";
 			break;
 		}
+		// Update writes the service status into resultofad every frame, so the outcome is shown
+		// as it comes.
+		setText ();
 	}
 
 }

@@ -56,6 +56,7 @@ public class rjDataController : MonoBehaviour {
                         varset.backAndroid = "3.1.1";
                     }
                     watchadcanvas.SetActive(true);
+                    watchadbutton.interactable = true;
                 }
                 else
                 {

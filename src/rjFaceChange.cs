@@ -71,13 +71,10 @@ public class rjFaceChange : MonoBehaviour
     void Start()
     {
 
-        // This runs before rjblue is assigned two lines down, so prevFace is still null here. On
-        // the first Update it cannot equal any colour name, which makes the first frame count as a
-        // change.
-        prevFace = rjblue;
-
         rjblue = "blue"; rjgreen = "green"; rjred = "red"; rjorange = "orange";
         rjyellow = "yellow"; rjwhite = "white";
+        // The starting pose faces blue forward, so the first Update counts no change.
+        prevFace = rjblue;
         // Starting layout: blue front, green back, red right, orange left, yellow top, white
         // bottom.
         currentFaceFront = rjblue;

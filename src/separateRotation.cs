@@ -1188,230 +1188,236 @@ public class separateRotation : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Animated counterpart of rjAlgorithmReverseFixExecute, but with no waits. Only the first turn
-	/// starts, and the rest hit the rotating check and are ignored. It also reverses the caller's
-	/// array in place.
+	/// Animated counterpart of rjAlgorithmReverseFixExecute: like rjAlgorithmExecute_Normal, it plays
+	/// one token every 0.25 seconds on a coroutine, the first at once, so each turn has ended before
+	/// the next starts. It also reverses the caller's array in place.
 	/// </summary>
 	public void rjAlgorithmReverseFixExecute_Normal(string[] algorithm)
 	{
-		Array.Reverse(algorithm);
-		foreach (string a in algorithm)
+		base.StartCoroutine(rjReverseSteps());
+
+		IEnumerator rjReverseSteps()
 		{
-			if (a == "RI")
+			Array.Reverse(algorithm);
+			foreach (string a in algorithm)
 			{
-				this.rjrotateRight();
-			}
-			if (a == "LI")
-			{
-				this.rjrotateLeft();
-			}
-			if (a == "TI")
-			{
-				this.rjrotateTop();
-			}
-			if (a == "DI")
-			{
-				this.rjrotateBottom();
-			}
-			if (a == "FI")
-			{
-				this.rjrotateFront();
-			}
-			if (a == "BI")
-			{
-				this.rjrotateBack();
-			}
-			if (a == "MI")
-			{
-				this.rjrotateM();
-			}
-			if (a == "EI")
-			{
-				this.rjrotateE();
-			}
-			if (a == "SI")
-			{
-				this.rjrotateS();
-			}
-			if (a == "rI")
-			{
-				this.rjrotate_r();
-			}
-			if (a == "lI")
-			{
-				this.rjrotate_l();
-			}
-			if (a == "tI")
-			{
-				this.rjrotate_t();
-			}
-			if (a == "dI")
-			{
-				this.rjrotate_d();
-			}
-			if (a == "fI")
-			{
-				this.rjrotate_f();
-			}
-			if (a == "bI")
-			{
-				this.rjrotate_b();
-			}
-			if (a == "XI")
-			{
-				this.rjrotate_X();
-			}
-			if (a == "YI")
-			{
-				this.rjrotate_Y();
-			}
-			if (a == "ZI")
-			{
-				this.rjrotate_Z();
-			}
-			if (a == "R'")
-			{
-				this.rjrotateRight();
-			}
-			if (a == "L'")
-			{
-				this.rjrotateLeft();
-			}
-			if (a == "T'")
-			{
-				this.rjrotateTop();
-			}
-			if (a == "D'")
-			{
-				this.rjrotateBottom();
-			}
-			if (a == "F'")
-			{
-				this.rjrotateFront();
-			}
-			if (a == "B'")
-			{
-				this.rjrotateBack();
-			}
-			if (a == "M'")
-			{
-				this.rjrotateM();
-			}
-			if (a == "E'")
-			{
-				this.rjrotateE();
-			}
-			if (a == "S'")
-			{
-				this.rjrotateS();
-			}
-			if (a == "r'")
-			{
-				this.rjrotate_r();
-			}
-			if (a == "l'")
-			{
-				this.rjrotate_l();
-			}
-			if (a == "t'")
-			{
-				this.rjrotate_t();
-			}
-			if (a == "d'")
-			{
-				this.rjrotate_d();
-			}
-			if (a == "f'")
-			{
-				this.rjrotate_f();
-			}
-			if (a == "b'")
-			{
-				this.rjrotate_b();
-			}
-			if (a == "X'")
-			{
-				this.rjrotate_X();
-			}
-			if (a == "Y'")
-			{
-				this.rjrotate_Y();
-			}
-			if (a == "Z'")
-			{
-				this.rjrotate_Z();
-			}
-			if (a == "R")
-			{
-				this.rjrotateRightPrime();
-			}
-			if (a == "L")
-			{
-				this.rjrotateLeftPrime();
-			}
-			if (a == "T")
-			{
-				this.rjrotateTopPrime();
-			}
-			if (a == "D")
-			{
-				this.rjrotateBottomPrime();
-			}
-			if (a == "F")
-			{
-				this.rjrotateFrontPrime();
-			}
-			if (a == "B")
-			{
-				this.rjrotateBackPrime();
-			}
-			if (a == "M")
-			{
-				this.rjrotateMPrime();
-			}
-			if (a == "E")
-			{
-				this.rjrotateEPrime();
-			}
-			if (a == "S")
-			{
-				this.rjrotateSPrime();
-			}
-			if (a == "r")
-			{
-				this.rjrotate_rPrime();
-			}
-			if (a == "l")
-			{
-				this.rjrotate_lPrime();
-			}
-			if (a == "t")
-			{
-				this.rjrotate_tPrime();
-			}
-			if (a == "d")
-			{
-				this.rjrotate_dPrime();
-			}
-			if (a == "f")
-			{
-				this.rjrotate_fPrime();
-			}
-			if (a == "b")
-			{
-				this.rjrotate_bPrime();
-			}
-			if (a == "X")
-			{
-				this.rjrotate_XPrime();
-			}
-			if (a == "Y")
-			{
-				this.rjrotate_YPrime();
-			}
-			if (a == "Z")
-			{
-				this.rjrotate_ZPrime();
+				if (a == "RI")
+				{
+					this.rjrotateRight();
+				}
+				if (a == "LI")
+				{
+					this.rjrotateLeft();
+				}
+				if (a == "TI")
+				{
+					this.rjrotateTop();
+				}
+				if (a == "DI")
+				{
+					this.rjrotateBottom();
+				}
+				if (a == "FI")
+				{
+					this.rjrotateFront();
+				}
+				if (a == "BI")
+				{
+					this.rjrotateBack();
+				}
+				if (a == "MI")
+				{
+					this.rjrotateM();
+				}
+				if (a == "EI")
+				{
+					this.rjrotateE();
+				}
+				if (a == "SI")
+				{
+					this.rjrotateS();
+				}
+				if (a == "rI")
+				{
+					this.rjrotate_r();
+				}
+				if (a == "lI")
+				{
+					this.rjrotate_l();
+				}
+				if (a == "tI")
+				{
+					this.rjrotate_t();
+				}
+				if (a == "dI")
+				{
+					this.rjrotate_d();
+				}
+				if (a == "fI")
+				{
+					this.rjrotate_f();
+				}
+				if (a == "bI")
+				{
+					this.rjrotate_b();
+				}
+				if (a == "XI")
+				{
+					this.rjrotate_X();
+				}
+				if (a == "YI")
+				{
+					this.rjrotate_Y();
+				}
+				if (a == "ZI")
+				{
+					this.rjrotate_Z();
+				}
+				if (a == "R'")
+				{
+					this.rjrotateRight();
+				}
+				if (a == "L'")
+				{
+					this.rjrotateLeft();
+				}
+				if (a == "T'")
+				{
+					this.rjrotateTop();
+				}
+				if (a == "D'")
+				{
+					this.rjrotateBottom();
+				}
+				if (a == "F'")
+				{
+					this.rjrotateFront();
+				}
+				if (a == "B'")
+				{
+					this.rjrotateBack();
+				}
+				if (a == "M'")
+				{
+					this.rjrotateM();
+				}
+				if (a == "E'")
+				{
+					this.rjrotateE();
+				}
+				if (a == "S'")
+				{
+					this.rjrotateS();
+				}
+				if (a == "r'")
+				{
+					this.rjrotate_r();
+				}
+				if (a == "l'")
+				{
+					this.rjrotate_l();
+				}
+				if (a == "t'")
+				{
+					this.rjrotate_t();
+				}
+				if (a == "d'")
+				{
+					this.rjrotate_d();
+				}
+				if (a == "f'")
+				{
+					this.rjrotate_f();
+				}
+				if (a == "b'")
+				{
+					this.rjrotate_b();
+				}
+				if (a == "X'")
+				{
+					this.rjrotate_X();
+				}
+				if (a == "Y'")
+				{
+					this.rjrotate_Y();
+				}
+				if (a == "Z'")
+				{
+					this.rjrotate_Z();
+				}
+				if (a == "R")
+				{
+					this.rjrotateRightPrime();
+				}
+				if (a == "L")
+				{
+					this.rjrotateLeftPrime();
+				}
+				if (a == "T")
+				{
+					this.rjrotateTopPrime();
+				}
+				if (a == "D")
+				{
+					this.rjrotateBottomPrime();
+				}
+				if (a == "F")
+				{
+					this.rjrotateFrontPrime();
+				}
+				if (a == "B")
+				{
+					this.rjrotateBackPrime();
+				}
+				if (a == "M")
+				{
+					this.rjrotateMPrime();
+				}
+				if (a == "E")
+				{
+					this.rjrotateEPrime();
+				}
+				if (a == "S")
+				{
+					this.rjrotateSPrime();
+				}
+				if (a == "r")
+				{
+					this.rjrotate_rPrime();
+				}
+				if (a == "l")
+				{
+					this.rjrotate_lPrime();
+				}
+				if (a == "t")
+				{
+					this.rjrotate_tPrime();
+				}
+				if (a == "d")
+				{
+					this.rjrotate_dPrime();
+				}
+				if (a == "f")
+				{
+					this.rjrotate_fPrime();
+				}
+				if (a == "b")
+				{
+					this.rjrotate_bPrime();
+				}
+				if (a == "X")
+				{
+					this.rjrotate_XPrime();
+				}
+				if (a == "Y")
+				{
+					this.rjrotate_YPrime();
+				}
+				if (a == "Z")
+				{
+					this.rjrotate_ZPrime();
+				}
+				yield return new WaitForSeconds(0.25f);
 			}
 		}
 	}

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.Purchasing;
 using UnityEngine.UI;
 using Xunit;
@@ -51,6 +52,14 @@ public class HintAdTests
         Assert.Contains("watchadcanvas", none);
         Assert.DoesNotContain("hintDisplayTextBtn", none);
         Assert.Equal("2.1.1", HostRun.Script<VariableSetScript>().backAndroid);
+        // With no ad ready the watch button is greyed; once one is ready it can be pressed again.
+        var watch = GameObject.Find("watchadbutton").GetComponent<Button>();
+        Advertisement.isInitialized = false;
+        run.Run(Hint);
+        Assert.False(watch.interactable);
+        Advertisement.isInitialized = true;
+        run.Run(Hint);
+        Assert.True(watch.interactable);
 
         string log = Logged(run, "tap rjDataController.ShowAd");
         Assert.Contains("Ad shown: video", log);
@@ -123,6 +132,7 @@ public class HintAdTests
         Assert.Contains("text resulttext: IsReady", status);
         Assert.Contains("UnityAdsButton", status);
         Assert.Contains("Ad shown: video", Logged(run, "tap rjAddManagerScript.ShowRewardedAd"));
+        Assert.Contains("text resulttext: finished", run.Run("show"));
     }
 
     [Fact]

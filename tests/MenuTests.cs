@@ -391,4 +391,23 @@ public class MenuTests
         Assert.Equal("D' (R T R' T') D", Label(four, "hintText"));
         Assert.Equal(afterOne, Net(run.Run(Turns(Label(four, "hintText")).Append("show").ToArray())));
     }
+
+    [Fact]
+    public void CrossSetupHintsBringTheEdgeUpAndLeaveTheOtherCrossEdgesHome()
+    {
+        var run = new HostRun();
+        run.Run(C + "rjonclickBeginner", F + "rajonclickwhitecross", "tap rjDataController.rjupdateHintValueClicked");
+        string page = run.Run(F + "rajonclickCrossSetupSubPage", "show");
+        for (int n = 1; n <= 11; n++)
+        {
+            // The greyed cross edges do not show in the net: read where they sit. The hint brings
+            // the taught edge (piece 2) above its slot; each other one in the bottom layer is home.
+            run.Run(Turns(Label(page, "hintText")));
+            var cross = GameObject.Find("LearnCube").GetComponentsInChildren<Transform>().Where(t => t.name is "2" or "4" or "6" or "8").ToList();
+            Assert.Equal(4, cross.Count);
+            Assert.All(cross, t => Assert.True(t.name == "2" ? t.tag == "20" : int.Parse(t.tag) > 9 || t.tag == t.name && t.Find("Bt").tag == "Bottom",
+                $"{Label(page, "textcrossSetup")}: piece {t.name} sits in {t.tag}"));
+            page = run.Run(F + "rjNextCrossSetup", "show");
+        }
+    }
 }

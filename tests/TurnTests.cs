@@ -157,6 +157,12 @@ public class TurnTests
         run.Run("frames 60");
         Assert.Equal("RI TI R T", Undo);
         HostRun.AssertTagsMatchPlaces();
+
+        // Its reverse form plays the inverse turns backwards at the same pace: T' then R'.
+        run.Run("tap rjResetScript.rjReset");
+        Turns.rjAlgorithmReverseFixExecute_Normal(new[] { "R", "T" });
+        run.Run("frames 30");
+        Assert.Equal("T R", Undo);
     }
 
     [Fact]

@@ -15,7 +15,8 @@ namespace UnityEngine.Advertisements
     public static class Advertisement
     {
         public static bool isSupported => true;
-        public static bool isInitialized { get; private set; }
+        // A test may set it false: then no ad is ready.
+        public static bool isInitialized { get; set; }
         public static void Initialize(string gameId, bool testMode) => isInitialized = true;
         public static bool IsReady(string placementId) => isInitialized;
 
