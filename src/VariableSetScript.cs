@@ -1,4 +1,3 @@
-using System.Net.Mime;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
