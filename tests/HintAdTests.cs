@@ -8,7 +8,7 @@ using UnityEngine.Purchasing;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Hints, rewarded and interstitial ads, and purchases (issue 6).</summary>
+/// <summary>Hints, rewarded and interstitial ads, and purchases.</summary>
 public class HintAdTests
 {
     static readonly string[] CrossPage = { "tap CallbackScripts.rjonclickBeginner", "tap CallbackScripts.rjonclickBeginnersWhiteCross" };

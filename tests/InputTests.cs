@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Turning by touch, mouse and keys; the whole-cube drag and its realign (issue 4).</summary>
+/// <summary>Turning by touch, mouse and keys; the whole-cube drag and its realign.</summary>
 public class InputTests
 {
     // Net rows Left, Front, Right, Back of the solved cube, and of the cube after a half turn about y.

@@ -8,7 +8,7 @@ using Xunit;
 
 /// <summary>
 /// Menus and the back button, the beginner step pages, the CFOP case trainers and their page
-/// navigation, scene reload and quit (issue 5), all driven through the host's commands.
+/// navigation, scene reload and quit, all driven through the host's commands.
 /// </summary>
 public class MenuTests
 {
