@@ -1184,7 +1184,6 @@ public class separateRotation : MonoBehaviour
 			// ignores calls while rotating, so such a token is lost.
 			yield return new WaitForSeconds(0.25f);
 		}
-		yield break;
 	}
 
 	/// <summary>
@@ -1644,110 +1643,110 @@ public class separateRotation : MonoBehaviour
 	/// </summary>
 	public void rjNextCrossText()
 	{
-		// The counter text is changed inside each branch, so without this flag every later branch
+		// The counter text is changed inside each branch, so without stepPending every later branch
 		// would match in turn. One press would then run every remaining setup, up to 17 of them.
-		bool flag = true;
-		if (this.layer1edgetext.text == "1/17" && flag)
+		bool stepPending = true;
+		if (this.layer1edgetext.text == "1/17" && stepPending)
 		{
 			this.layer1edgetext.text = "2/17";
 			this.rjcross2();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "2/17" && flag)
+		if (this.layer1edgetext.text == "2/17" && stepPending)
 		{
 			this.layer1edgetext.text = "3/17";
 			this.rjcross3();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "3/17" && flag)
+		if (this.layer1edgetext.text == "3/17" && stepPending)
 		{
 			this.layer1edgetext.text = "4/17";
 			this.rjcross4();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "4/17" && flag)
+		if (this.layer1edgetext.text == "4/17" && stepPending)
 		{
 			this.layer1edgetext.text = "5/17";
 			this.rjcross5();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "5/17" && flag)
+		if (this.layer1edgetext.text == "5/17" && stepPending)
 		{
 			this.layer1edgetext.text = "6/17";
 			this.rjcross6();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "6/17" && flag)
+		if (this.layer1edgetext.text == "6/17" && stepPending)
 		{
 			this.layer1edgetext.text = "7/17";
 			this.rjcross7();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "7/17" && flag)
+		if (this.layer1edgetext.text == "7/17" && stepPending)
 		{
 			this.layer1edgetext.text = "8/17";
 			this.rjcross8();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "8/17" && flag)
+		if (this.layer1edgetext.text == "8/17" && stepPending)
 		{
 			this.layer1edgetext.text = "9/17";
 			this.rjcross9();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "9/17" && flag)
+		if (this.layer1edgetext.text == "9/17" && stepPending)
 		{
 			this.layer1edgetext.text = "10/17";
 			this.rjcross10();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "10/17" && flag)
+		if (this.layer1edgetext.text == "10/17" && stepPending)
 		{
 			this.layer1edgetext.text = "11/17";
 			this.rjcross11();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "11/17" && flag)
+		if (this.layer1edgetext.text == "11/17" && stepPending)
 		{
 			this.layer1edgetext.text = "12/17";
 			this.rjcross12();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "12/17" && flag)
+		if (this.layer1edgetext.text == "12/17" && stepPending)
 		{
 			this.layer1edgetext.text = "13/17";
 			this.rjcross13();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "13/17" && flag)
+		if (this.layer1edgetext.text == "13/17" && stepPending)
 		{
 			this.layer1edgetext.text = "14/17";
 			this.rjcross14();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "14/17" && flag)
+		if (this.layer1edgetext.text == "14/17" && stepPending)
 		{
 			this.layer1edgetext.text = "15/17";
 			this.rjcross15();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "15/17" && flag)
+		if (this.layer1edgetext.text == "15/17" && stepPending)
 		{
 			this.layer1edgetext.text = "16/17";
 			this.rjcross16();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "16/17" && flag)
+		if (this.layer1edgetext.text == "16/17" && stepPending)
 		{
 			this.layer1edgetext.text = "17/17";
 			this.rjcross17();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "17/17" && flag)
+		if (this.layer1edgetext.text == "17/17" && stepPending)
 		{
 			this.layer1edgetext.text = "1/17";
 			this.rjcross1();
-			flag = false;
+			stepPending = false;
 		}
 		// The setup turns were recorded in the undo list as they ran. Clearing it stops undo from
 		// taking the cube back out of the hint position. This runs even when no branch matched.
@@ -1756,328 +1755,328 @@ public class separateRotation : MonoBehaviour
 
 	/// <summary>
 	/// Steps backward, wrapping 1/17 to 17/17. The 1/17 branch comes first and sets 17/17, but no
-	/// later branch checks 17/17 before the flag stops it, so only one step happens.
+	/// later branch checks 17/17 before stepPending stops it, so only one step happens.
 	/// </summary>
 	public void rjPrevCrossText()
 	{
-		bool flag = true;
-		if (this.layer1edgetext.text == "1/17" && flag)
+		bool stepPending = true;
+		if (this.layer1edgetext.text == "1/17" && stepPending)
 		{
 			this.layer1edgetext.text = "17/17";
 			this.rjcross17();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "2/17" && flag)
+		if (this.layer1edgetext.text == "2/17" && stepPending)
 		{
 			this.layer1edgetext.text = "1/17";
 			this.rjcross1();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "3/17" && flag)
+		if (this.layer1edgetext.text == "3/17" && stepPending)
 		{
 			this.layer1edgetext.text = "2/17";
 			this.rjcross2();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "4/17" && flag)
+		if (this.layer1edgetext.text == "4/17" && stepPending)
 		{
 			this.layer1edgetext.text = "3/17";
 			this.rjcross3();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "5/17" && flag)
+		if (this.layer1edgetext.text == "5/17" && stepPending)
 		{
 			this.layer1edgetext.text = "4/17";
 			this.rjcross4();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "6/17" && flag)
+		if (this.layer1edgetext.text == "6/17" && stepPending)
 		{
 			this.layer1edgetext.text = "5/17";
 			this.rjcross5();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "7/17" && flag)
+		if (this.layer1edgetext.text == "7/17" && stepPending)
 		{
 			this.layer1edgetext.text = "6/17";
 			this.rjcross6();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "8/17" && flag)
+		if (this.layer1edgetext.text == "8/17" && stepPending)
 		{
 			this.layer1edgetext.text = "7/17";
 			this.rjcross7();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "9/17" && flag)
+		if (this.layer1edgetext.text == "9/17" && stepPending)
 		{
 			this.layer1edgetext.text = "8/17";
 			this.rjcross8();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "10/17" && flag)
+		if (this.layer1edgetext.text == "10/17" && stepPending)
 		{
 			this.layer1edgetext.text = "9/17";
 			this.rjcross9();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "11/17" && flag)
+		if (this.layer1edgetext.text == "11/17" && stepPending)
 		{
 			this.layer1edgetext.text = "10/17";
 			this.rjcross10();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "12/17" && flag)
+		if (this.layer1edgetext.text == "12/17" && stepPending)
 		{
 			this.layer1edgetext.text = "11/17";
 			this.rjcross11();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "13/17" && flag)
+		if (this.layer1edgetext.text == "13/17" && stepPending)
 		{
 			this.layer1edgetext.text = "12/17";
 			this.rjcross12();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "14/17" && flag)
+		if (this.layer1edgetext.text == "14/17" && stepPending)
 		{
 			this.layer1edgetext.text = "13/17";
 			this.rjcross13();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "15/17" && flag)
+		if (this.layer1edgetext.text == "15/17" && stepPending)
 		{
 			this.layer1edgetext.text = "14/17";
 			this.rjcross14();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "16/17" && flag)
+		if (this.layer1edgetext.text == "16/17" && stepPending)
 		{
 			this.layer1edgetext.text = "15/17";
 			this.rjcross15();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1edgetext.text == "17/17" && flag)
+		if (this.layer1edgetext.text == "17/17" && stepPending)
 		{
 			this.layer1edgetext.text = "16/17";
 			this.rjcross16();
-			flag = false;
+			stepPending = false;
 		}
 		this.undostringList.Clear();
 	}
 
 	/// <summary>
-	/// Cycles the first-layer corner hints forward, 1/3 to 2/3 to 3/3 and back to 1/3. The flag
+	/// Cycles the first-layer corner hints forward, 1/3 to 2/3 to 3/3 and back to 1/3. stepPending
 	/// keeps it to one step per call.
 	/// </summary>
 	public void rjNextWhiteCornerText()
 	{
-		bool flag = true;
-		if (this.layer1cornertext.text == "1/3" && flag)
+		bool stepPending = true;
+		if (this.layer1cornertext.text == "1/3" && stepPending)
 		{
 			this.layer1cornertext.text = "2/3";
 			this.rjlayer1corner2();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1cornertext.text == "2/3" && flag)
+		if (this.layer1cornertext.text == "2/3" && stepPending)
 		{
 			this.layer1cornertext.text = "3/3";
 			this.rjlayer1corner3();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1cornertext.text == "3/3" && flag)
+		if (this.layer1cornertext.text == "3/3" && stepPending)
 		{
 			this.layer1cornertext.text = "1/3";
 			this.rjlayer1corner1();
-			flag = false;
+			stepPending = false;
 		}
 		this.undostringList.Clear();
 	}
 
 	/// <summary>
-	/// The branches are checked from the highest step down. Without the flag, the 3/3 branch would
+	/// The branches are checked from the highest step down. Without stepPending, the 3/3 branch would
 	/// set 2/3, which the next branch would then also match.
 	/// </summary>
 	public void rjPrevWhiteCornerText()
 	{
-		bool flag = true;
-		if (this.layer1cornertext.text == "3/3" && flag)
+		bool stepPending = true;
+		if (this.layer1cornertext.text == "3/3" && stepPending)
 		{
 			this.layer1cornertext.text = "2/3";
 			this.rjlayer1corner2();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1cornertext.text == "2/3" && flag)
+		if (this.layer1cornertext.text == "2/3" && stepPending)
 		{
 			this.layer1cornertext.text = "1/3";
 			this.rjlayer1corner1();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer1cornertext.text == "1/3" && flag)
+		if (this.layer1cornertext.text == "1/3" && stepPending)
 		{
 			this.layer1cornertext.text = "3/3";
 			this.rjlayer1corner3();
-			flag = false;
+			stepPending = false;
 		}
 		this.undostringList.Clear();
 	}
 
 	/// <summary>
 	/// With two steps, forward and backward reach the same step, but the branches are kept in the
-	/// order that makes the flag needed.
+	/// order that makes stepPending needed.
 	/// </summary>
 	public void rjNextllayer2edgetext()
 	{
-		bool flag = true;
-		if (this.layer2edgetext.text == "1/2" && flag)
+		bool stepPending = true;
+		if (this.layer2edgetext.text == "1/2" && stepPending)
 		{
 			this.layer2edgetext.text = "2/2";
 			this.rjlayer2edge2();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer2edgetext.text == "2/2" && flag)
+		if (this.layer2edgetext.text == "2/2" && stepPending)
 		{
 			this.layer2edgetext.text = "1/2";
 			this.rjlayer2edge1();
-			flag = false;
+			stepPending = false;
 		}
 		this.undostringList.Clear();
 	}
 
 	public void rjPrevlayer2edgetext()
 	{
-		bool flag = true;
-		if (this.layer2edgetext.text == "2/2" && flag)
+		bool stepPending = true;
+		if (this.layer2edgetext.text == "2/2" && stepPending)
 		{
 			this.layer2edgetext.text = "1/2";
 			this.rjlayer2edge1();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer2edgetext.text == "1/2" && flag)
+		if (this.layer2edgetext.text == "1/2" && stepPending)
 		{
 			this.layer2edgetext.text = "2/2";
 			this.rjlayer2edge2();
-			flag = false;
+			stepPending = false;
 		}
 		this.undostringList.Clear();
 	}
 
 	public void rjNextlayer3edgetext()
 	{
-		bool flag = true;
-		if (this.layer3edgetext.text == "1/3" && flag)
+		bool stepPending = true;
+		if (this.layer3edgetext.text == "1/3" && stepPending)
 		{
 			this.layer3edgetext.text = "2/3";
 			this.rjlayer3edge2();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer3edgetext.text == "2/3" && flag)
+		if (this.layer3edgetext.text == "2/3" && stepPending)
 		{
 			this.layer3edgetext.text = "3/3";
 			this.rjlayer3edge3();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer3edgetext.text == "3/3" && flag)
+		if (this.layer3edgetext.text == "3/3" && stepPending)
 		{
 			this.layer3edgetext.text = "1/3";
 			this.rjlayer3edge1();
-			flag = false;
+			stepPending = false;
 		}
 		this.undostringList.Clear();
 	}
 
 	public void rjPrevlayer3edgetext()
 	{
-		bool flag = true;
-		if (this.layer3edgetext.text == "3/3" && flag)
+		bool stepPending = true;
+		if (this.layer3edgetext.text == "3/3" && stepPending)
 		{
 			this.layer3edgetext.text = "2/3";
 			this.rjlayer3edge2();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer3edgetext.text == "2/3" && flag)
+		if (this.layer3edgetext.text == "2/3" && stepPending)
 		{
 			this.layer3edgetext.text = "1/3";
 			this.rjlayer3edge1();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer3edgetext.text == "1/3" && flag)
+		if (this.layer3edgetext.text == "1/3" && stepPending)
 		{
 			this.layer3edgetext.text = "3/3";
 			this.rjlayer3edge3();
-			flag = false;
+			stepPending = false;
 		}
 		this.undostringList.Clear();
 	}
 
 	public void rjNextlayer3edgetext1()
 	{
-		bool flag = true;
-		if (this.layer3edgetext1.text == "1/2" && flag)
+		bool stepPending = true;
+		if (this.layer3edgetext1.text == "1/2" && stepPending)
 		{
 			this.layer3edgetext1.text = "2/2";
 			this.rjlayer3edge_2();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer3edgetext1.text == "2/2" && flag)
+		if (this.layer3edgetext1.text == "2/2" && stepPending)
 		{
 			this.layer3edgetext1.text = "1/2";
 			this.rjlayer3edge_1();
-			flag = false;
+			stepPending = false;
 		}
 		this.undostringList.Clear();
 	}
 
 	public void rjPrevlayer3edgetext1()
 	{
-		bool flag = true;
-		if (this.layer3edgetext1.text == "2/2" && flag)
+		bool stepPending = true;
+		if (this.layer3edgetext1.text == "2/2" && stepPending)
 		{
 			this.layer3edgetext1.text = "1/2";
 			this.rjlayer3edge_1();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer3edgetext1.text == "1/2" && flag)
+		if (this.layer3edgetext1.text == "1/2" && stepPending)
 		{
 			this.layer3edgetext1.text = "2/2";
 			this.rjlayer3edge_2();
-			flag = false;
+			stepPending = false;
 		}
 		this.undostringList.Clear();
 	}
 
 	public void rjNextlayer3cornertext()
 	{
-		bool flag = true;
-		if (this.layer3cornertext.text == "1/2" && flag)
+		bool stepPending = true;
+		if (this.layer3cornertext.text == "1/2" && stepPending)
 		{
 			this.layer3cornertext.text = "2/2";
 			this.rjlayercorner2();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer3cornertext.text == "2/2" && flag)
+		if (this.layer3cornertext.text == "2/2" && stepPending)
 		{
 			this.layer3cornertext.text = "1/2";
 			this.rjlayercorner1();
-			flag = false;
+			stepPending = false;
 		}
 		this.undostringList.Clear();
 	}
 
 	public void rjPrevlayer3cornertext()
 	{
-		bool flag = true;
-		if (this.layer3cornertext.text == "2/2" && flag)
+		bool stepPending = true;
+		if (this.layer3cornertext.text == "2/2" && stepPending)
 		{
 			this.layer3cornertext.text = "1/2";
 			this.rjlayercorner1();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer3cornertext.text == "1/2" && flag)
+		if (this.layer3cornertext.text == "1/2" && stepPending)
 		{
 			this.layer3cornertext.text = "2/2";
 			this.rjlayercorner2();
-			flag = false;
+			stepPending = false;
 		}
 		this.undostringList.Clear();
 	}
@@ -2087,36 +2086,36 @@ public class separateRotation : MonoBehaviour
 	/// </summary>
 	public void rjNextlayer3cornertext1()
 	{
-		bool flag = true;
-		if (this.layer3cornertext1.text == "1/5" && flag)
+		bool stepPending = true;
+		if (this.layer3cornertext1.text == "1/5" && stepPending)
 		{
 			this.layer3cornertext1.text = "2/5";
 			this.rjlayercorner_2();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer3cornertext1.text == "2/5" && flag)
+		if (this.layer3cornertext1.text == "2/5" && stepPending)
 		{
 			this.layer3cornertext1.text = "3/5";
 			this.rjlayercorner_3();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer3cornertext1.text == "3/5" && flag)
+		if (this.layer3cornertext1.text == "3/5" && stepPending)
 		{
 			this.layer3cornertext1.text = "4/5";
 			this.rjlayercorner_4();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer3cornertext1.text == "4/5" && flag)
+		if (this.layer3cornertext1.text == "4/5" && stepPending)
 		{
 			this.layer3cornertext1.text = "5/5";
 			this.rjlayercorner_5();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer3cornertext1.text == "5/5" && flag)
+		if (this.layer3cornertext1.text == "5/5" && stepPending)
 		{
 			this.layer3cornertext1.text = "1/5";
 			this.rjlayercorner_1();
-			flag = false;
+			stepPending = false;
 		}
 		this.undostringList.Clear();
 	}
@@ -2126,36 +2125,36 @@ public class separateRotation : MonoBehaviour
 	/// </summary>
 	public void rjPrevlayer3cornertext1()
 	{
-		bool flag = true;
-		if (this.layer3cornertext1.text == "5/5" && flag)
+		bool stepPending = true;
+		if (this.layer3cornertext1.text == "5/5" && stepPending)
 		{
 			this.layer3cornertext1.text = "4/5";
 			this.rjlayercorner_4();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer3cornertext1.text == "4/5" && flag)
+		if (this.layer3cornertext1.text == "4/5" && stepPending)
 		{
 			this.layer3cornertext1.text = "3/5";
 			this.rjlayercorner_3();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer3cornertext1.text == "3/5" && flag)
+		if (this.layer3cornertext1.text == "3/5" && stepPending)
 		{
 			this.layer3cornertext1.text = "2/5";
 			this.rjlayercorner_2();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer3cornertext1.text == "2/5" && flag)
+		if (this.layer3cornertext1.text == "2/5" && stepPending)
 		{
 			this.layer3cornertext1.text = "1/5";
 			this.rjlayercorner_1();
-			flag = false;
+			stepPending = false;
 		}
-		if (this.layer3cornertext1.text == "1/5" && flag)
+		if (this.layer3cornertext1.text == "1/5" && stepPending)
 		{
 			this.layer3cornertext1.text = "5/5";
 			this.rjlayercorner_5();
-			flag = false;
+			stepPending = false;
 		}
 		this.undostringList.Clear();
 	}
@@ -3038,7 +3037,6 @@ public class separateRotation : MonoBehaviour
 		// rotating is cleared only after regrouping, so no other turn can start while pieces are
 		// still under the pivot.
 		this.rotating = false;
-		yield break;
 	}
 
 	/// <summary>
@@ -3080,7 +3078,6 @@ public class separateRotation : MonoBehaviour
 		this.rj2_R8.transform.SetParent(this.Edges.transform);
 		this.rj2_R5.transform.SetParent(this.CenterPieces.transform);
 		this.rotating = false;
-		yield break;
 	}
 
 	/// <summary>
@@ -3131,7 +3128,6 @@ public class separateRotation : MonoBehaviour
 		this.rj3_R8.transform.SetParent(this.Edges.transform);
 		this.rj3_R5.transform.SetParent(this.CenterPieces.transform);
 		this.rotating = false;
-		yield break;
 	}
 
 	/// <summary>
@@ -3260,7 +3256,7 @@ public class separateRotation : MonoBehaviour
 		// without changing the tag mapping would leave tags and meshes out of step.
 		if (face == "D")
 		{
-			this.angle -= (float)this.shiftangle;
+			this.angle -= this.shiftangle;
 			this.newRotation = Quaternion.Euler(new Vector3(0f, this.angle, 0f));
 			if (clkAntiClk)
 			{
@@ -3277,7 +3273,7 @@ public class separateRotation : MonoBehaviour
 		}
 		if (face == "T")
 		{
-			this.angle += (float)this.shiftangle;
+			this.angle += this.shiftangle;
 			this.newRotation = Quaternion.Euler(new Vector3(0f, this.angle, 0f));
 			if (clkAntiClk)
 			{
@@ -3292,7 +3288,7 @@ public class separateRotation : MonoBehaviour
 		}
 		if (face == "F")
 		{
-			this.angle -= (float)this.shiftangle;
+			this.angle -= this.shiftangle;
 			this.newRotation = Quaternion.Euler(new Vector3(0f, 0f, this.angle));
 			if (clkAntiClk)
 			{
@@ -3307,7 +3303,7 @@ public class separateRotation : MonoBehaviour
 		}
 		if (face == "B")
 		{
-			this.angle += (float)this.shiftangle;
+			this.angle += this.shiftangle;
 			this.newRotation = Quaternion.Euler(new Vector3(0f, 0f, this.angle));
 			if (clkAntiClk)
 			{
@@ -3322,7 +3318,7 @@ public class separateRotation : MonoBehaviour
 		}
 		if (face == "L")
 		{
-			this.angle -= (float)this.shiftangle;
+			this.angle -= this.shiftangle;
 			this.newRotation = Quaternion.Euler(new Vector3(this.angle, 0f, 0f));
 			if (clkAntiClk)
 			{
@@ -3337,7 +3333,7 @@ public class separateRotation : MonoBehaviour
 		}
 		if (face == "R")
 		{
-			this.angle += (float)this.shiftangle;
+			this.angle += this.shiftangle;
 			this.newRotation = Quaternion.Euler(new Vector3(this.angle, 0f, 0f));
 			if (clkAntiClk)
 			{
@@ -3352,7 +3348,7 @@ public class separateRotation : MonoBehaviour
 		}
 		if (face == "M")
 		{
-			this.angle -= (float)this.shiftangle;
+			this.angle -= this.shiftangle;
 			this.newRotation = Quaternion.Euler(new Vector3(this.angle, 0f, 0f));
 			if (clkAntiClk)
 			{
@@ -3367,7 +3363,7 @@ public class separateRotation : MonoBehaviour
 		}
 		if (face == "E")
 		{
-			this.angle -= (float)this.shiftangle;
+			this.angle -= this.shiftangle;
 			this.newRotation = Quaternion.Euler(new Vector3(0f, this.angle, 0f));
 			if (clkAntiClk)
 			{
@@ -3382,7 +3378,7 @@ public class separateRotation : MonoBehaviour
 		}
 		if (face == "S")
 		{
-			this.angle -= (float)this.shiftangle;
+			this.angle -= this.shiftangle;
 			this.newRotation = Quaternion.Euler(new Vector3(0f, 0f, this.angle));
 			if (clkAntiClk)
 			{
@@ -3501,7 +3497,7 @@ public class separateRotation : MonoBehaviour
 		}
 		if (face == "d")
 		{
-			this.angle -= (float)this.shiftangle;
+			this.angle -= this.shiftangle;
 			this.newRotation = Quaternion.Euler(new Vector3(0f, this.angle, 0f));
 			if (clkAntiClk)
 			{
@@ -3516,7 +3512,7 @@ public class separateRotation : MonoBehaviour
 		}
 		if (face == "t")
 		{
-			this.angle += (float)this.shiftangle;
+			this.angle += this.shiftangle;
 			this.newRotation = Quaternion.Euler(new Vector3(0f, this.angle, 0f));
 			if (clkAntiClk)
 			{
@@ -3531,7 +3527,7 @@ public class separateRotation : MonoBehaviour
 		}
 		if (face == "f")
 		{
-			this.angle -= (float)this.shiftangle;
+			this.angle -= this.shiftangle;
 			this.newRotation = Quaternion.Euler(new Vector3(0f, 0f, this.angle));
 			if (clkAntiClk)
 			{
@@ -3546,7 +3542,7 @@ public class separateRotation : MonoBehaviour
 		}
 		if (face == "b")
 		{
-			this.angle += (float)this.shiftangle;
+			this.angle += this.shiftangle;
 			this.newRotation = Quaternion.Euler(new Vector3(0f, 0f, this.angle));
 			if (clkAntiClk)
 			{
@@ -3561,7 +3557,7 @@ public class separateRotation : MonoBehaviour
 		}
 		if (face == "l")
 		{
-			this.angle -= (float)this.shiftangle;
+			this.angle -= this.shiftangle;
 			this.newRotation = Quaternion.Euler(new Vector3(this.angle, 0f, 0f));
 			if (clkAntiClk)
 			{
@@ -3576,7 +3572,7 @@ public class separateRotation : MonoBehaviour
 		}
 		if (face == "r")
 		{
-			this.angle += (float)this.shiftangle;
+			this.angle += this.shiftangle;
 			this.newRotation = Quaternion.Euler(new Vector3(this.angle, 0f, 0f));
 			if (clkAntiClk)
 			{
@@ -3729,7 +3725,7 @@ public class separateRotation : MonoBehaviour
 		}
 		if (face == "X")
 		{
-			this.angle += (float)this.shiftangle;
+			this.angle += this.shiftangle;
 			this.newRotation = Quaternion.Euler(new Vector3(this.angle, 0f, 0f));
 			if (clkAntiClk)
 			{
@@ -3744,7 +3740,7 @@ public class separateRotation : MonoBehaviour
 		}
 		if (face == "Y")
 		{
-			this.angle += (float)this.shiftangle;
+			this.angle += this.shiftangle;
 			this.newRotation = Quaternion.Euler(new Vector3(0f, this.angle, 0f));
 			if (clkAntiClk)
 			{
@@ -3759,7 +3755,7 @@ public class separateRotation : MonoBehaviour
 		}
 		if (face == "Z")
 		{
-			this.angle -= (float)this.shiftangle;
+			this.angle -= this.shiftangle;
 			this.newRotation = Quaternion.Euler(new Vector3(0f, 0f, this.angle));
 			if (clkAntiClk)
 			{
@@ -3782,26 +3778,25 @@ public class separateRotation : MonoBehaviour
 	/// </summary>
 	private void rjClky(Transform trans1)
 	{
-		foreach (object obj in trans1)
+		foreach (Transform piece in trans1)
 		{
-			foreach (object obj2 in ((Transform)obj))
+			foreach (Transform sticker in piece)
 			{
-				Transform transform = (Transform)obj2;
-				if (transform.tag == "Front")
+				if (sticker.tag == "Front")
 				{
-					transform.tag = "Left";
+					sticker.tag = "Left";
 				}
-				else if (transform.tag == "Left")
+				else if (sticker.tag == "Left")
 				{
-					transform.tag = "Back";
+					sticker.tag = "Back";
 				}
-				else if (transform.tag == "Back")
+				else if (sticker.tag == "Back")
 				{
-					transform.tag = "Right";
+					sticker.tag = "Right";
 				}
-				else if (transform.tag == "Right")
+				else if (sticker.tag == "Right")
 				{
-					transform.tag = "Front";
+					sticker.tag = "Front";
 				}
 			}
 		}
@@ -3812,26 +3807,25 @@ public class separateRotation : MonoBehaviour
 	/// </summary>
 	private void rjAntiClky(Transform trans1)
 	{
-		foreach (object obj in trans1)
+		foreach (Transform piece in trans1)
 		{
-			foreach (object obj2 in ((Transform)obj))
+			foreach (Transform sticker in piece)
 			{
-				Transform transform = (Transform)obj2;
-				if (transform.tag == "Front")
+				if (sticker.tag == "Front")
 				{
-					transform.tag = "Right";
+					sticker.tag = "Right";
 				}
-				else if (transform.tag == "Right")
+				else if (sticker.tag == "Right")
 				{
-					transform.tag = "Back";
+					sticker.tag = "Back";
 				}
-				else if (transform.tag == "Back")
+				else if (sticker.tag == "Back")
 				{
-					transform.tag = "Left";
+					sticker.tag = "Left";
 				}
-				else if (transform.tag == "Left")
+				else if (sticker.tag == "Left")
 				{
-					transform.tag = "Front";
+					sticker.tag = "Front";
 				}
 			}
 		}
@@ -3842,26 +3836,25 @@ public class separateRotation : MonoBehaviour
 	/// </summary>
 	private void rjClkx(Transform trans1)
 	{
-		foreach (object obj in trans1)
+		foreach (Transform piece in trans1)
 		{
-			foreach (object obj2 in ((Transform)obj))
+			foreach (Transform sticker in piece)
 			{
-				Transform transform = (Transform)obj2;
-				if (transform.tag == "Front")
+				if (sticker.tag == "Front")
 				{
-					transform.tag = "Top";
+					sticker.tag = "Top";
 				}
-				else if (transform.tag == "Top")
+				else if (sticker.tag == "Top")
 				{
-					transform.tag = "Back";
+					sticker.tag = "Back";
 				}
-				else if (transform.tag == "Back")
+				else if (sticker.tag == "Back")
 				{
-					transform.tag = "Bottom";
+					sticker.tag = "Bottom";
 				}
-				else if (transform.tag == "Bottom")
+				else if (sticker.tag == "Bottom")
 				{
-					transform.tag = "Front";
+					sticker.tag = "Front";
 				}
 			}
 		}
@@ -3869,26 +3862,25 @@ public class separateRotation : MonoBehaviour
 
 	private void rjAntiClkx(Transform trans1)
 	{
-		foreach (object obj in trans1)
+		foreach (Transform piece in trans1)
 		{
-			foreach (object obj2 in ((Transform)obj))
+			foreach (Transform sticker in piece)
 			{
-				Transform transform = (Transform)obj2;
-				if (transform.tag == "Front")
+				if (sticker.tag == "Front")
 				{
-					transform.tag = "Bottom";
+					sticker.tag = "Bottom";
 				}
-				else if (transform.tag == "Bottom")
+				else if (sticker.tag == "Bottom")
 				{
-					transform.tag = "Back";
+					sticker.tag = "Back";
 				}
-				else if (transform.tag == "Back")
+				else if (sticker.tag == "Back")
 				{
-					transform.tag = "Top";
+					sticker.tag = "Top";
 				}
-				else if (transform.tag == "Top")
+				else if (sticker.tag == "Top")
 				{
-					transform.tag = "Front";
+					sticker.tag = "Front";
 				}
 			}
 		}
@@ -3899,26 +3891,25 @@ public class separateRotation : MonoBehaviour
 	/// </summary>
 	private void rjClkz(Transform trans1)
 	{
-		foreach (object obj in trans1)
+		foreach (Transform piece in trans1)
 		{
-			foreach (object obj2 in ((Transform)obj))
+			foreach (Transform sticker in piece)
 			{
-				Transform transform = (Transform)obj2;
-				if (transform.tag == "Top")
+				if (sticker.tag == "Top")
 				{
-					transform.tag = "Right";
+					sticker.tag = "Right";
 				}
-				else if (transform.tag == "Right")
+				else if (sticker.tag == "Right")
 				{
-					transform.tag = "Bottom";
+					sticker.tag = "Bottom";
 				}
-				else if (transform.tag == "Bottom")
+				else if (sticker.tag == "Bottom")
 				{
-					transform.tag = "Left";
+					sticker.tag = "Left";
 				}
-				else if (transform.tag == "Left")
+				else if (sticker.tag == "Left")
 				{
-					transform.tag = "Top";
+					sticker.tag = "Top";
 				}
 			}
 		}
@@ -3926,26 +3917,25 @@ public class separateRotation : MonoBehaviour
 
 	private void rjAntiClkz(Transform trans1)
 	{
-		foreach (object obj in trans1)
+		foreach (Transform piece in trans1)
 		{
-			foreach (object obj2 in ((Transform)obj))
+			foreach (Transform sticker in piece)
 			{
-				Transform transform = (Transform)obj2;
-				if (transform.tag == "Top")
+				if (sticker.tag == "Top")
 				{
-					transform.tag = "Left";
+					sticker.tag = "Left";
 				}
-				else if (transform.tag == "Left")
+				else if (sticker.tag == "Left")
 				{
-					transform.tag = "Bottom";
+					sticker.tag = "Bottom";
 				}
-				else if (transform.tag == "Bottom")
+				else if (sticker.tag == "Bottom")
 				{
-					transform.tag = "Right";
+					sticker.tag = "Right";
 				}
-				else if (transform.tag == "Right")
+				else if (sticker.tag == "Right")
 				{
-					transform.tag = "Top";
+					sticker.tag = "Top";
 				}
 			}
 		}
@@ -3987,53 +3977,41 @@ public class separateRotation : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Plays one random animated turn every 0.25 seconds until rjshuffleOn is cleared. The flag is
+	/// Plays one random animated turn every 0.25 seconds until rjshuffleOn is cleared. It is
 	/// checked before the wait, so one more turn can start up to 0.25 seconds after shuffle is
 	/// switched off.
 	/// </summary>
 	private IEnumerator rjwaitfor()
 	{
-		for (;;)
+		while (this.rjshuffleOn)
 		{
-			if (!this.rjshuffleOn)
-			{
-				break;
-			}
 			yield return new WaitForSeconds(0.25f);
 			// Range with integers leaves out the upper bound, so this gives 1 to 18, one for each
 			// turn kind below. The next line gives 1 or 2.
-			int num = UnityEngine.Random.Range(1, 19);
-			int num2 = UnityEngine.Random.Range(1, 3);
+			int turn = UnityEngine.Random.Range(1, 19);
+			int direction = UnityEngine.Random.Range(1, 3);
 			// If the same turn comes up again in the other direction, the direction is flipped to
 			// match the last one. Two turns in a row therefore never cancel out; they add up
 			// instead.
-			if (this.shuffleTrack.Equals(num) && this.shuffleOrient != num2)
+			if (this.shuffleTrack.Equals(turn) && this.shuffleOrient != direction)
 			{
-				if (num2.Equals(1))
+				if (direction.Equals(1))
 				{
-					num2 = 2;
+					direction = 2;
 				}
 				else
 				{
-					num2 = 1;
+					direction = 1;
 				}
 			}
-			this.shuffleTrack = num;
-			this.shuffleOrient = num2;
-			bool flag;
-			if (num2.Equals(1))
-			{
-				flag = true;
-			}
-			else
-			{
-				flag = false;
-			}
+			this.shuffleTrack = turn;
+			this.shuffleOrient = direction;
+			bool clockwise = direction.Equals(1);
 			// Turns picked while the last one is still animating are skipped, but are still stored
 			// as the last pick above.
-			if (num.Equals(1) && !this.rotating)
+			if (turn.Equals(1) && !this.rotating)
 			{
-				if (flag)
+				if (clockwise)
 				{
 					this.rjrotateBottom();
 				}
@@ -4042,9 +4020,9 @@ public class separateRotation : MonoBehaviour
 					this.rjrotateBottomPrime();
 				}
 			}
-			if (num.Equals(2) && !this.rotating)
+			if (turn.Equals(2) && !this.rotating)
 			{
-				if (flag)
+				if (clockwise)
 				{
 					this.rjrotateBack();
 				}
@@ -4053,9 +4031,9 @@ public class separateRotation : MonoBehaviour
 					this.rjrotateBackPrime();
 				}
 			}
-			if (num.Equals(3) && !this.rotating)
+			if (turn.Equals(3) && !this.rotating)
 			{
-				if (flag)
+				if (clockwise)
 				{
 					this.rjrotateTop();
 				}
@@ -4064,9 +4042,9 @@ public class separateRotation : MonoBehaviour
 					this.rjrotateTopPrime();
 				}
 			}
-			if (num.Equals(4) && !this.rotating)
+			if (turn.Equals(4) && !this.rotating)
 			{
-				if (flag)
+				if (clockwise)
 				{
 					this.rjrotateFront();
 				}
@@ -4075,9 +4053,9 @@ public class separateRotation : MonoBehaviour
 					this.rjrotateFrontPrime();
 				}
 			}
-			if (num.Equals(5) && !this.rotating)
+			if (turn.Equals(5) && !this.rotating)
 			{
-				if (flag)
+				if (clockwise)
 				{
 					this.rjrotateLeft();
 				}
@@ -4086,9 +4064,9 @@ public class separateRotation : MonoBehaviour
 					this.rjrotateLeftPrime();
 				}
 			}
-			if (num.Equals(6) && !this.rotating)
+			if (turn.Equals(6) && !this.rotating)
 			{
-				if (flag)
+				if (clockwise)
 				{
 					this.rjrotateRight();
 				}
@@ -4097,9 +4075,9 @@ public class separateRotation : MonoBehaviour
 					this.rjrotateRightPrime();
 				}
 			}
-			if (num.Equals(7) && !this.rotating)
+			if (turn.Equals(7) && !this.rotating)
 			{
-				if (flag)
+				if (clockwise)
 				{
 					this.rjrotateM();
 				}
@@ -4108,9 +4086,9 @@ public class separateRotation : MonoBehaviour
 					this.rjrotateMPrime();
 				}
 			}
-			if (num.Equals(8) && !this.rotating)
+			if (turn.Equals(8) && !this.rotating)
 			{
-				if (flag)
+				if (clockwise)
 				{
 					this.rjrotateE();
 				}
@@ -4119,9 +4097,9 @@ public class separateRotation : MonoBehaviour
 					this.rjrotateEPrime();
 				}
 			}
-			if (num.Equals(9) && !this.rotating)
+			if (turn.Equals(9) && !this.rotating)
 			{
-				if (flag)
+				if (clockwise)
 				{
 					this.rjrotateS();
 				}
@@ -4130,9 +4108,9 @@ public class separateRotation : MonoBehaviour
 					this.rjrotateSPrime();
 				}
 			}
-			if (num.Equals(10) && !this.rotating)
+			if (turn.Equals(10) && !this.rotating)
 			{
-				if (flag)
+				if (clockwise)
 				{
 					this.rjrotate_r();
 				}
@@ -4141,9 +4119,9 @@ public class separateRotation : MonoBehaviour
 					this.rjrotate_rPrime();
 				}
 			}
-			if (num.Equals(11) && !this.rotating)
+			if (turn.Equals(11) && !this.rotating)
 			{
-				if (flag)
+				if (clockwise)
 				{
 					this.rjrotate_t();
 				}
@@ -4152,9 +4130,9 @@ public class separateRotation : MonoBehaviour
 					this.rjrotate_tPrime();
 				}
 			}
-			if (num.Equals(12) && !this.rotating)
+			if (turn.Equals(12) && !this.rotating)
 			{
-				if (flag)
+				if (clockwise)
 				{
 					this.rjrotate_l();
 				}
@@ -4163,9 +4141,9 @@ public class separateRotation : MonoBehaviour
 					this.rjrotate_lPrime();
 				}
 			}
-			if (num.Equals(13) && !this.rotating)
+			if (turn.Equals(13) && !this.rotating)
 			{
-				if (flag)
+				if (clockwise)
 				{
 					this.rjrotate_d();
 				}
@@ -4174,9 +4152,9 @@ public class separateRotation : MonoBehaviour
 					this.rjrotate_dPrime();
 				}
 			}
-			if (num.Equals(14) && !this.rotating)
+			if (turn.Equals(14) && !this.rotating)
 			{
-				if (flag)
+				if (clockwise)
 				{
 					this.rjrotate_b();
 				}
@@ -4185,9 +4163,9 @@ public class separateRotation : MonoBehaviour
 					this.rjrotate_bPrime();
 				}
 			}
-			if (num.Equals(15) && !this.rotating)
+			if (turn.Equals(15) && !this.rotating)
 			{
-				if (flag)
+				if (clockwise)
 				{
 					this.rjrotate_f();
 				}
@@ -4196,9 +4174,9 @@ public class separateRotation : MonoBehaviour
 					this.rjrotate_fPrime();
 				}
 			}
-			if (num.Equals(16) && !this.rotating)
+			if (turn.Equals(16) && !this.rotating)
 			{
-				if (flag)
+				if (clockwise)
 				{
 					this.rjrotate_X();
 				}
@@ -4207,9 +4185,9 @@ public class separateRotation : MonoBehaviour
 					this.rjrotate_XPrime();
 				}
 			}
-			if (num.Equals(17) && !this.rotating)
+			if (turn.Equals(17) && !this.rotating)
 			{
-				if (flag)
+				if (clockwise)
 				{
 					this.rjrotate_Y();
 				}
@@ -4218,9 +4196,9 @@ public class separateRotation : MonoBehaviour
 					this.rjrotate_YPrime();
 				}
 			}
-			if (num.Equals(18) && !this.rotating)
+			if (turn.Equals(18) && !this.rotating)
 			{
-				if (flag)
+				if (clockwise)
 				{
 					this.rjrotate_Z();
 				}
@@ -4230,7 +4208,6 @@ public class separateRotation : MonoBehaviour
 				}
 			}
 		}
-		yield break;
 	}
 
 	/// <summary>
