@@ -1193,231 +1193,235 @@ public class separateRotation : MonoBehaviour
 	/// </summary>
 	public void rjAlgorithmReverseFixExecute_Normal(string[] algorithm)
 	{
-		base.StartCoroutine(rjReverseSteps());
+		base.StartCoroutine(this.rjReverseSteps(algorithm));
+	}
 
-		IEnumerator rjReverseSteps()
+	/// <summary>
+	/// The first token runs synchronously inside StartCoroutine, before the first yield, and the
+	/// array is reversed before it.
+	/// </summary>
+	private IEnumerator rjReverseSteps(string[] algorithm)
+	{
+		Array.Reverse(algorithm);
+		foreach (string a in algorithm)
 		{
-			Array.Reverse(algorithm);
-			foreach (string a in algorithm)
+			if (a == "RI")
 			{
-				if (a == "RI")
-				{
-					this.rjrotateRight();
-				}
-				if (a == "LI")
-				{
-					this.rjrotateLeft();
-				}
-				if (a == "TI")
-				{
-					this.rjrotateTop();
-				}
-				if (a == "DI")
-				{
-					this.rjrotateBottom();
-				}
-				if (a == "FI")
-				{
-					this.rjrotateFront();
-				}
-				if (a == "BI")
-				{
-					this.rjrotateBack();
-				}
-				if (a == "MI")
-				{
-					this.rjrotateM();
-				}
-				if (a == "EI")
-				{
-					this.rjrotateE();
-				}
-				if (a == "SI")
-				{
-					this.rjrotateS();
-				}
-				if (a == "rI")
-				{
-					this.rjrotate_r();
-				}
-				if (a == "lI")
-				{
-					this.rjrotate_l();
-				}
-				if (a == "tI")
-				{
-					this.rjrotate_t();
-				}
-				if (a == "dI")
-				{
-					this.rjrotate_d();
-				}
-				if (a == "fI")
-				{
-					this.rjrotate_f();
-				}
-				if (a == "bI")
-				{
-					this.rjrotate_b();
-				}
-				if (a == "XI")
-				{
-					this.rjrotate_X();
-				}
-				if (a == "YI")
-				{
-					this.rjrotate_Y();
-				}
-				if (a == "ZI")
-				{
-					this.rjrotate_Z();
-				}
-				if (a == "R'")
-				{
-					this.rjrotateRight();
-				}
-				if (a == "L'")
-				{
-					this.rjrotateLeft();
-				}
-				if (a == "T'")
-				{
-					this.rjrotateTop();
-				}
-				if (a == "D'")
-				{
-					this.rjrotateBottom();
-				}
-				if (a == "F'")
-				{
-					this.rjrotateFront();
-				}
-				if (a == "B'")
-				{
-					this.rjrotateBack();
-				}
-				if (a == "M'")
-				{
-					this.rjrotateM();
-				}
-				if (a == "E'")
-				{
-					this.rjrotateE();
-				}
-				if (a == "S'")
-				{
-					this.rjrotateS();
-				}
-				if (a == "r'")
-				{
-					this.rjrotate_r();
-				}
-				if (a == "l'")
-				{
-					this.rjrotate_l();
-				}
-				if (a == "t'")
-				{
-					this.rjrotate_t();
-				}
-				if (a == "d'")
-				{
-					this.rjrotate_d();
-				}
-				if (a == "f'")
-				{
-					this.rjrotate_f();
-				}
-				if (a == "b'")
-				{
-					this.rjrotate_b();
-				}
-				if (a == "X'")
-				{
-					this.rjrotate_X();
-				}
-				if (a == "Y'")
-				{
-					this.rjrotate_Y();
-				}
-				if (a == "Z'")
-				{
-					this.rjrotate_Z();
-				}
-				if (a == "R")
-				{
-					this.rjrotateRightPrime();
-				}
-				if (a == "L")
-				{
-					this.rjrotateLeftPrime();
-				}
-				if (a == "T")
-				{
-					this.rjrotateTopPrime();
-				}
-				if (a == "D")
-				{
-					this.rjrotateBottomPrime();
-				}
-				if (a == "F")
-				{
-					this.rjrotateFrontPrime();
-				}
-				if (a == "B")
-				{
-					this.rjrotateBackPrime();
-				}
-				if (a == "M")
-				{
-					this.rjrotateMPrime();
-				}
-				if (a == "E")
-				{
-					this.rjrotateEPrime();
-				}
-				if (a == "S")
-				{
-					this.rjrotateSPrime();
-				}
-				if (a == "r")
-				{
-					this.rjrotate_rPrime();
-				}
-				if (a == "l")
-				{
-					this.rjrotate_lPrime();
-				}
-				if (a == "t")
-				{
-					this.rjrotate_tPrime();
-				}
-				if (a == "d")
-				{
-					this.rjrotate_dPrime();
-				}
-				if (a == "f")
-				{
-					this.rjrotate_fPrime();
-				}
-				if (a == "b")
-				{
-					this.rjrotate_bPrime();
-				}
-				if (a == "X")
-				{
-					this.rjrotate_XPrime();
-				}
-				if (a == "Y")
-				{
-					this.rjrotate_YPrime();
-				}
-				if (a == "Z")
-				{
-					this.rjrotate_ZPrime();
-				}
-				yield return new WaitForSeconds(0.25f);
+				this.rjrotateRight();
 			}
+			if (a == "LI")
+			{
+				this.rjrotateLeft();
+			}
+			if (a == "TI")
+			{
+				this.rjrotateTop();
+			}
+			if (a == "DI")
+			{
+				this.rjrotateBottom();
+			}
+			if (a == "FI")
+			{
+				this.rjrotateFront();
+			}
+			if (a == "BI")
+			{
+				this.rjrotateBack();
+			}
+			if (a == "MI")
+			{
+				this.rjrotateM();
+			}
+			if (a == "EI")
+			{
+				this.rjrotateE();
+			}
+			if (a == "SI")
+			{
+				this.rjrotateS();
+			}
+			if (a == "rI")
+			{
+				this.rjrotate_r();
+			}
+			if (a == "lI")
+			{
+				this.rjrotate_l();
+			}
+			if (a == "tI")
+			{
+				this.rjrotate_t();
+			}
+			if (a == "dI")
+			{
+				this.rjrotate_d();
+			}
+			if (a == "fI")
+			{
+				this.rjrotate_f();
+			}
+			if (a == "bI")
+			{
+				this.rjrotate_b();
+			}
+			if (a == "XI")
+			{
+				this.rjrotate_X();
+			}
+			if (a == "YI")
+			{
+				this.rjrotate_Y();
+			}
+			if (a == "ZI")
+			{
+				this.rjrotate_Z();
+			}
+			if (a == "R'")
+			{
+				this.rjrotateRight();
+			}
+			if (a == "L'")
+			{
+				this.rjrotateLeft();
+			}
+			if (a == "T'")
+			{
+				this.rjrotateTop();
+			}
+			if (a == "D'")
+			{
+				this.rjrotateBottom();
+			}
+			if (a == "F'")
+			{
+				this.rjrotateFront();
+			}
+			if (a == "B'")
+			{
+				this.rjrotateBack();
+			}
+			if (a == "M'")
+			{
+				this.rjrotateM();
+			}
+			if (a == "E'")
+			{
+				this.rjrotateE();
+			}
+			if (a == "S'")
+			{
+				this.rjrotateS();
+			}
+			if (a == "r'")
+			{
+				this.rjrotate_r();
+			}
+			if (a == "l'")
+			{
+				this.rjrotate_l();
+			}
+			if (a == "t'")
+			{
+				this.rjrotate_t();
+			}
+			if (a == "d'")
+			{
+				this.rjrotate_d();
+			}
+			if (a == "f'")
+			{
+				this.rjrotate_f();
+			}
+			if (a == "b'")
+			{
+				this.rjrotate_b();
+			}
+			if (a == "X'")
+			{
+				this.rjrotate_X();
+			}
+			if (a == "Y'")
+			{
+				this.rjrotate_Y();
+			}
+			if (a == "Z'")
+			{
+				this.rjrotate_Z();
+			}
+			if (a == "R")
+			{
+				this.rjrotateRightPrime();
+			}
+			if (a == "L")
+			{
+				this.rjrotateLeftPrime();
+			}
+			if (a == "T")
+			{
+				this.rjrotateTopPrime();
+			}
+			if (a == "D")
+			{
+				this.rjrotateBottomPrime();
+			}
+			if (a == "F")
+			{
+				this.rjrotateFrontPrime();
+			}
+			if (a == "B")
+			{
+				this.rjrotateBackPrime();
+			}
+			if (a == "M")
+			{
+				this.rjrotateMPrime();
+			}
+			if (a == "E")
+			{
+				this.rjrotateEPrime();
+			}
+			if (a == "S")
+			{
+				this.rjrotateSPrime();
+			}
+			if (a == "r")
+			{
+				this.rjrotate_rPrime();
+			}
+			if (a == "l")
+			{
+				this.rjrotate_lPrime();
+			}
+			if (a == "t")
+			{
+				this.rjrotate_tPrime();
+			}
+			if (a == "d")
+			{
+				this.rjrotate_dPrime();
+			}
+			if (a == "f")
+			{
+				this.rjrotate_fPrime();
+			}
+			if (a == "b")
+			{
+				this.rjrotate_bPrime();
+			}
+			if (a == "X")
+			{
+				this.rjrotate_XPrime();
+			}
+			if (a == "Y")
+			{
+				this.rjrotate_YPrime();
+			}
+			if (a == "Z")
+			{
+				this.rjrotate_ZPrime();
+			}
+			yield return new WaitForSeconds(0.25f);
 		}
 	}
 
